@@ -55,6 +55,17 @@ public abstract class Play : IDisposable
     /// <summary>A new game from the title screen, into GameScene.</summary>
     protected void NewGame() => Run("tap TitleManager PushNewGame", "wait 5", "wait 0.1");
 
+    /// <summary>Starts the program again on a save that holds these values and continues into GameScene.</summary>
+    protected void Continue(params string[] saved)
+    {
+        Restart(saved.Append("KEY_DATE2=1").ToArray());
+        Run("tap TitleManager PushLoadGame", "wait 5", "wait 0.1");
+    }
+
+    /// <summary>Taps the method that many times; returns what the taps printed.</summary>
+    protected string[] Tap(string target, string method, int times = 1) =>
+        Run(Enumerable.Repeat("tap " + target + " " + method, times).ToArray());
+
     public void Dispose()
     {
         Console.SetOut(console);
