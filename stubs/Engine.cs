@@ -54,9 +54,11 @@ namespace UnityEngine
             foreach (var script in Scripts().Where(s => s.started).ToList())
                 Call(script, "Update");
             frame++;
-            while (invokes.Count > 0 && invokes.Min(i => i.due) <= frame)
+            while (invokes.Count > 0)
             {
-                var next = invokes.First(i => i.due == invokes.Min(j => j.due));
+                var next = invokes.OrderBy(i => i.due).First();
+                if (next.due > frame)
+                    break;
                 invokes.Remove(next);
                 Call(next.script, next.method);
             }
@@ -97,7 +99,7 @@ namespace UnityEngine
         }
 
         static IEnumerable<MonoBehaviour> Scripts() =>
-            objects.ToList().Where(o => o.activeSelf).SelectMany(o => o.GetComponents<MonoBehaviour>());
+            objects.Where(o => o.activeSelf).SelectMany(o => o.GetComponents<MonoBehaviour>());
 
         static void Call(MonoBehaviour script, string method)
         {
