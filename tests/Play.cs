@@ -59,8 +59,11 @@ public abstract class Play : IDisposable
     protected void Continue(params string[] saved)
     {
         Restart(saved.Append("KEY_DATE2=1").ToArray());
-        Run("tap TitleManager PushLoadGame", "wait 5", "wait 0.1");
+        Resume();
     }
+
+    /// <summary>Continue from the title screen, into GameScene.</summary>
+    protected void Resume() => Run("tap TitleManager PushLoadGame", "wait 5", "wait 0.1");
 
     /// <summary>Taps the method that many times; returns what the taps printed.</summary>
     protected string[] Tap(string target, string method, int times = 1) =>

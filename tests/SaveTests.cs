@@ -15,7 +15,7 @@ public class SaveTests : Play
         Tap("MoveManager", "AButton_Pass_Open2");
 
         Host.Start();
-        Run("tap TitleManager PushLoadGame", "wait 5", "wait 0.1");
+        Resume();
         Assert.Equal("1", Field("ItemManager", "haveItem1"));
         Assert.Equal("1", Field("ItemManager", "tanaopen_In"));
         Assert.Equal("1", Field("MoveManager", "photo_In"));
