@@ -9,9 +9,8 @@ public class ButtonPassManager : MonoBehaviour
 {
   
 	/// <summary>
-	/// Any puzzle sets this to 1 when its combination matches. Nothing here sets it back to 0 when
-	/// a part is later turned away from the solution. The AMoon methods reuse it as a step counter
-	/// from 0 to 6.
+	/// Any puzzle sets this to 1 when its combination matches, and back to 0 when a part is turned
+	/// away from it. The AMoon methods reuse it as a step counter from 0 to 6.
 	/// </summary>
 	public int buttonNo; //ボタンクリアの確認
 	public GameObject ButtonPass_Gamen1;
@@ -157,6 +156,7 @@ public class ButtonPassManager : MonoBehaviour
 	/// </summary>
 	void Last_Check()
 	{
+		buttonNo = 0;
 		if(Last_Go[0].GetComponent<Image>().sprite==Last0_Sp[3]){
 			if(Last_Go[1].GetComponent<Image>().sprite==Last1_Sp[1]){
 				if(Last_Go[2].GetComponent<Image>().sprite==Last2_Sp[2]){
@@ -229,6 +229,7 @@ public class ButtonPassManager : MonoBehaviour
 	/// </summary>
 	void Tourou_Check()
 	{
+		buttonNo = 0;
 		if(Tourou_Go[0].GetComponent<Image>().sprite==Tourou0_Sp[2]){
 			if(Tourou_Go[1].GetComponent<Image>().sprite==Tourou1_Sp[0]){
 				if(Tourou_Go[2].GetComponent<Image>().sprite==Tourou2_Sp[1]){
@@ -281,6 +282,7 @@ public class ButtonPassManager : MonoBehaviour
 
 			// The check sits inside the lock guard and runs after the change, so the tap that
 			// completes the pattern counts. The required pattern is 2, 0, 3, 1.
+			buttonNo = 0;
 			if(Rousoku_Go[0].GetComponent<Image>().sprite==Rousoku_Sp[2]){
 				if(Rousoku_Go[1].GetComponent<Image>().sprite==Rousoku_Sp[0]){
 					if(Rousoku_Go[2].GetComponent<Image>().sprite==Rousoku_Sp[3]){
@@ -349,6 +351,7 @@ public class ButtonPassManager : MonoBehaviour
 			}
 
 			// The stage is solved by the pattern 1,0,1,1,1,0 across the six lanterns.
+			buttonNo = 0;
 			if(Tyotin_Go[0].GetComponent<Image>().sprite==Tyotin_Sp[1]){
 				if(Tyotin_Go[1].GetComponent<Image>().sprite==Tyotin_Sp[0]){
 					if(Tyotin_Go[2].GetComponent<Image>().sprite==Tyotin_Sp[1]){
@@ -410,6 +413,7 @@ public class ButtonPassManager : MonoBehaviour
 			}
 
 			// The stage is solved by the pattern 0,2,2,0,2.
+			buttonNo = 0;
 			if(Iroha_Go[0].GetComponent<Image>().sprite==Iroha_Sp[0]){
 				if(Iroha_Go[1].GetComponent<Image>().sprite==Iroha_Sp[2]){
 					if(Iroha_Go[2].GetComponent<Image>().sprite==Iroha_Sp[2]){
@@ -426,8 +430,8 @@ public class ButtonPassManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Puts all five parts back on picture 0. Unlike the tap handlers, it has no lock check and
-	/// plays no sound, and it leaves buttonNo unchanged.
+	/// Puts all five parts back on picture 0, which is not the solution, so buttonNo goes to 0.
+	/// Unlike the tap handlers, it has no lock check and plays no sound.
 	/// </summary>
 	public void AIroha_Miss()
 	{
@@ -437,6 +441,7 @@ public class ButtonPassManager : MonoBehaviour
 		Iroha_Go[2].GetComponent<Image>().sprite=Iroha_Sp[0];
 		Iroha_Go[3].GetComponent<Image>().sprite=Iroha_Sp[0];
 		Iroha_Go[4].GetComponent<Image>().sprite=Iroha_Sp[0];
+		buttonNo = 0;
 
 	}
 
@@ -477,6 +482,7 @@ public class ButtonPassManager : MonoBehaviour
 				Yokobou_Go[yokoNo].GetComponent<Image> ().sprite = Yokobou_Sp [0];
 			}
 
+			buttonNo = 0;
 			if(Yokobou_Go[0].GetComponent<Image>().sprite==Yokobou_Sp[0]){
 				if(Yokobou_Go[1].GetComponent<Image>().sprite==Yokobou_Sp[3]){
 					if(Yokobou_Go[2].GetComponent<Image>().sprite==Yokobou_Sp[1]){
@@ -535,6 +541,7 @@ public class ButtonPassManager : MonoBehaviour
 
 			// The stage is solved by the dial pattern 2,5,7. For example, dial 0 needs two taps
 			// from picture 0, dial 1 five and dial 2 seven.
+			buttonNo = 0;
 			if(Daiyaru_Go[0].GetComponent<Image>().sprite==Daiyaru_Sp[2]){
 				if(Daiyaru_Go[1].GetComponent<Image>().sprite==Daiyaru_Sp[5]){
 					if(Daiyaru_Go[2].GetComponent<Image>().sprite==Daiyaru_Sp[7]){
@@ -588,6 +595,7 @@ public class ButtonPassManager : MonoBehaviour
 				Handle_Go[handleNo].GetComponent<Image> ().sprite = Handle_Sp [0];
 			}
 
+			buttonNo = 0;
 			if(Handle_Go[0].GetComponent<Image>().sprite==Handle_Sp[6]){
 				if(Handle_Go[1].GetComponent<Image>().sprite==Handle_Sp[1]){
 					if(Handle_Go[2].GetComponent<Image>().sprite==Handle_Sp[4]){
@@ -643,6 +651,7 @@ public class ButtonPassManager : MonoBehaviour
 
 
 			// The stage is solved when object 0 is hidden and objects 1, 2 and 3 are shown.
+			buttonNo = 0;
 			if(Toku2_In[0]==0){
 				if(Toku2_In[1]==1){
 					if(Toku2_In[2]==1){
