@@ -100,8 +100,9 @@ public class SikakeManager : MonoBehaviour
     void Roma_Change(int romaNo)
     {
         
-// Taps only count while t3open is 0. Otherwise the dial neither changes nor plays a sound.
-if(conect.GetComponent<MoveManager>().t3open==0){
+// Taps only count while t1open, which Roma_Open sets, is 0. Otherwise the dial neither changes
+// nor plays a sound.
+if(conect.GetComponent<MoveManager>().t1open==0){
         if (roma_Flag[romaNo] == 1)
         {
             
@@ -179,7 +180,7 @@ if(conect.GetComponent<MoveManager>().t3open==0){
 
     void Number_Change(int numberNo)
     {
-        // Digit dials are gated on t5open, not on t3open like the other three kinds.
+        // Digit dials are gated on t5open, which Number_Open sets; the other three kinds on t1open.
         if(conect.GetComponent<MoveManager>().t5open==0){
         if (number_Flag[numberNo] == 0)
         {
@@ -261,7 +262,7 @@ if(conect.GetComponent<MoveManager>().t3open==0){
     void Color_Change(int colorNo)
     {
         
-        if(conect.GetComponent<MoveManager>().t3open==0){
+        if(conect.GetComponent<MoveManager>().t1open==0){
         if (color_Flag[colorNo] == "Red")
 
         {
@@ -307,8 +308,8 @@ if(conect.GetComponent<MoveManager>().t3open==0){
     void Alphabet_Change(int alphabetNo)
     {
         
-        // Letter dials, like Roman and colour dials, are gated on t3open.
-        if(conect.GetComponent<MoveManager>().t3open==0){
+        // Letter dials, like Roman and colour dials, are gated on t1open.
+        if(conect.GetComponent<MoveManager>().t1open==0){
         if (alphabet_Flag[alphabetNo] == "A")
         {
             Alphabet_Push[alphabetNo].GetComponent<Image>().sprite = alphabet[1];

@@ -15,7 +15,8 @@ public class DialTests : Play
     [InlineData("Alphabet", "Push_Alphabet_", "alphabet", 26, "B,A,A", new[] { 0, 1, 0 }, "A,B,A", "Alphabet_Open", 1, null, "0,0,0")]
     public void DialsStepWrapAndOpen(string kind, string dial, string pictures, int around, string step, int[] taps, string right, string open, int t, string gate, string view)
     {
-        NewGame();
+        // The Daiyaru lock (t3open) being open already stops no dial.
+        Continue("KEY_T3OPEN=1");
         var field = pictures + "_Flag";
         var first = "SikakeManager." + kind + "_Push[0]";
         var start = Field("SikakeManager", field);
