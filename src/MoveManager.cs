@@ -473,13 +473,14 @@ public class MoveManager : MonoBehaviour {
 	}
 	/// <summary>
 	/// Turning the telescope on sets moon2_In, which is saved, and moon_In, which runs the
-	/// animation, then starts the sprite loop.
+	/// animation, then starts the sprite loop afresh, dropping a step still due from an earlier run.
 	/// </summary>
 	public void APushButtonBouenOn(){
 		wallNo = "BOUENON";
 		Display();
 		moon_In = 1;
 		moon2_In = 1;
+		CancelInvoke ();
 		Moon_0 ();
 		
 	}

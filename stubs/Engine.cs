@@ -98,6 +98,8 @@ namespace UnityEngine
             invokes.Add((script, method, frame + (long)Math.Round(seconds / FrameTime)));
         }
 
+        internal static void Cancel(MonoBehaviour script) => invokes.RemoveAll(i => i.script == script);
+
         static IEnumerable<MonoBehaviour> Scripts() =>
             objects.Where(o => o.activeSelf).SelectMany(o => o.GetComponents<MonoBehaviour>());
 

@@ -64,6 +64,9 @@ namespace UnityEngine
 
         /// <summary>Calls the named method of this script, private ones too, after that many seconds of game time.</summary>
         public void Invoke(string methodName, float time) => Engine.Schedule(this, methodName, time);
+
+        /// <summary>Drops every Invoke of this script that has not run yet.</summary>
+        public void CancelInvoke() => Engine.Cancel(this);
     }
 
     public class AudioSource : Component

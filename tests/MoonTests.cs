@@ -6,6 +6,9 @@ public class MoonTests : Play
     public void TheTelescopeRunsTheMoonUntilLeft()
     {
         NewGame();
+        // Left and turned on again before its next step, the moon starts over once, not twice.
+        Tap("MoveManager", "APushButtonBouenOn");
+        Run("tap MoveManager PushButtonBack", "wait 0.5");
         Tap("MoveManager", "APushButtonBouenOn");
         Assert.Equal("Moon_Sp[0]", Sprite("MoveManager.Moon_Go"));
         Run("wait 1.4");
