@@ -113,131 +113,109 @@ public class MoveManager : MonoBehaviour {
 	void Start () {
 
 
-		int d = PlayerPrefs.GetInt("KEY_T1OPEN", 0);
-		if(d == 1)
+		if(PlayerPrefs.GetInt("KEY_T1OPEN", 0) == 1)
 		{
 			t1open = 1;
 		}
-		int e = PlayerPrefs.GetInt("KEY_T2OPEN", 0);
-		if(e == 1)
+		if(PlayerPrefs.GetInt("KEY_T2OPEN", 0) == 1)
 		{
 			t2open = 1;
 		}
-		int f = PlayerPrefs.GetInt("KEY_T3OPEN", 0);
-		if(f == 1)
+		if(PlayerPrefs.GetInt("KEY_T3OPEN", 0) == 1)
 		{
 			t3open = 1;
 		}
-		int g = PlayerPrefs.GetInt("KEY_T4OPEN", 0);
-		if(g == 1)
+		if(PlayerPrefs.GetInt("KEY_T4OPEN", 0) == 1)
 		{
 			t4open = 1;
 		}
-		int h = PlayerPrefs.GetInt("KEY_T5OPEN", 0);
-		if(h == 1)
+		if(PlayerPrefs.GetInt("KEY_T5OPEN", 0) == 1)
 		{
 			t5open = 1;
 		}
 
-		int i = PlayerPrefs.GetInt("KEY_T6OPEN", 0);
-		if(i == 1)
+		if(PlayerPrefs.GetInt("KEY_T6OPEN", 0) == 1)
 		{
 			t6open = 1;
 		}
 
-		int l = PlayerPrefs.GetInt("KEY_T7OPEN", 0);
-		if(l == 1)
+		if(PlayerPrefs.GetInt("KEY_T7OPEN", 0) == 1)
 		{
 			t7open = 1;
 		}
 
-		int m = PlayerPrefs.GetInt("KEY_T8OPEN", 0);
-		if(m == 1)
+		if(PlayerPrefs.GetInt("KEY_T8OPEN", 0) == 1)
 		{
 			t8open = 1;
 		}
 
-		int n = PlayerPrefs.GetInt("KEY_T9OPEN", 0);
-		if(n == 1)
+		if(PlayerPrefs.GetInt("KEY_T9OPEN", 0) == 1)
 		{
 			t9open = 1;
 		}
 
-		int o = PlayerPrefs.GetInt("KEY_T10OPEN", 0);
-		if(o == 1)
+		if(PlayerPrefs.GetInt("KEY_T10OPEN", 0) == 1)
 		{
 			t10open = 1;
 		}
 
-		int p = PlayerPrefs.GetInt("KEY_T11OPEN", 0);
-		if(p == 1)
+		if(PlayerPrefs.GetInt("KEY_T11OPEN", 0) == 1)
 		{
 			t11open = 1;
 		}
 
-		int q = PlayerPrefs.GetInt("KEY_T12OPEN", 0);
-		if(q == 1)
+		if(PlayerPrefs.GetInt("KEY_T12OPEN", 0) == 1)
 		{
 			t12open = 1;
 		}
 
-		int r = PlayerPrefs.GetInt("KEY_T13OPEN", 0);
-		if(r == 1)
+		if(PlayerPrefs.GetInt("KEY_T13OPEN", 0) == 1)
 		{
 			t13open = 1;
 		}
 
-		int s = PlayerPrefs.GetInt("KEY_T14OPEN", 0);
-		if(s == 1)
+		if(PlayerPrefs.GetInt("KEY_T14OPEN", 0) == 1)
 		{
 			t14open = 1;
 		}
 
-		int st = PlayerPrefs.GetInt("KEY_T15OPEN", 0);
-		if(st == 1)
+		if(PlayerPrefs.GetInt("KEY_T15OPEN", 0) == 1)
 		{
 			t15open = 1;
 		}
 
-		int su = PlayerPrefs.GetInt("KEY_T16OPEN", 0);
-		if(su == 1)
+		if(PlayerPrefs.GetInt("KEY_T16OPEN", 0) == 1)
 		{
 			t16open = 1;
 		}
 
-		int sv = PlayerPrefs.GetInt("KEY_T17OPEN", 0);
-		if(sv == 1)
+		if(PlayerPrefs.GetInt("KEY_T17OPEN", 0) == 1)
 		{
 			t17open = 1;
 		}
 
-		int sw = PlayerPrefs.GetInt("KEY_T18OPEN", 0);
-		if(sw == 1)
+		if(PlayerPrefs.GetInt("KEY_T18OPEN", 0) == 1)
 		{
 			t18open = 1;
 		}
 
-		int sx = PlayerPrefs.GetInt("KEY_T19OPEN", 0);
-		if(sx == 1)
+		if(PlayerPrefs.GetInt("KEY_T19OPEN", 0) == 1)
 		{
 			t19open = 1;
 		}
 
-		int sy = PlayerPrefs.GetInt("KEY_T20OPEN", 0);
-		if(sy == 1)
+		if(PlayerPrefs.GetInt("KEY_T20OPEN", 0) == 1)
 		{
 			t20open = 1;
 		}
 
-		int j = PlayerPrefs.GetInt("KEY_PHOTO", 0);	
-		if(j == 1)
+		if(PlayerPrefs.GetInt("KEY_PHOTO", 0) == 1)
 		{
 			photo_In = 1;
 		}
 
 
-		int k = PlayerPrefs.GetInt("KEY_MOON", 0);	
-		if(k == 1)
+		if(PlayerPrefs.GetInt("KEY_MOON", 0) == 1)
 		{
 			moon2_In = 1;
 		}

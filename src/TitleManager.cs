@@ -81,8 +81,7 @@ public class TitleManager : MonoBehaviour
     void Start()
     {
         // Only a stored value of exactly 1 counts as an existing save.
-        int a = PlayerPrefs.GetInt("KEY_DATE2", 0);
-        if (a==1)
+        if (PlayerPrefs.GetInt("KEY_DATE2", 0) == 1)
         {
             Date2 = 1;
         }
