@@ -894,117 +894,80 @@ public class ItemManager : MonoBehaviour
     void Start()
     {
         /*保存ポイントからデータを持ってくる*/
-        int Item1_Save = PlayerPrefs.GetInt("KEY_HAVEITEM1", 0);
-        if (Item1_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM1", 0) == 1)
         { haveItem1 = 1; }
-        int Item2_Save = PlayerPrefs.GetInt("KEY_HAVEITEM2", 0);
-        if (Item2_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM2", 0) == 1)
         { haveItem2 = 1; }
-        int Item3_Save = PlayerPrefs.GetInt("KEY_HAVEITEM3", 0);
-        if (Item3_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM3", 0) == 1)
         { haveItem3 = 1; }
-        int Item4_Save = PlayerPrefs.GetInt("KEY_HAVEITEM4", 0);
-        if (Item4_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM4", 0) == 1)
         { haveItem4 = 1; }
-        int Item5_Save = PlayerPrefs.GetInt("KEY_HAVEITEM5", 0);
-        if (Item5_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM5", 0) == 1)
         { haveItem5 = 1; }
-        int Item6_Save = PlayerPrefs.GetInt("KEY_HAVEITEM6", 0);
-        if (Item6_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM6", 0) == 1)
         { haveItem6 = 1; }
-        int Item7_Save = PlayerPrefs.GetInt("KEY_HAVEITEM7", 0);
-        if (Item7_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM7", 0) == 1)
         { haveItem7 = 1; }
-        int Item8_Save = PlayerPrefs.GetInt("KEY_HAVEITEM8", 0);
-        if (Item8_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM8", 0) == 1)
         { haveItem8 = 1; }
-        int Item9_Save = PlayerPrefs.GetInt("KEY_HAVEITEM9", 0);
-        if (Item9_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM9", 0) == 1)
         { haveItem9 = 1; }
-        int Item10_Save = PlayerPrefs.GetInt("KEY_HAVEITEM10", 0);
-        if (Item10_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM10", 0) == 1)
         { haveItem10 = 1; }
-        int Item11_Save = PlayerPrefs.GetInt("KEY_HAVEITEM11", 0);
-        if (Item11_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM11", 0) == 1)
         { haveItem11 = 1; }
-        int Item12_Save = PlayerPrefs.GetInt("KEY_HAVEITEM12", 0);
-        if (Item12_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM12", 0) == 1)
         { haveItem12 = 1; }
-        int Item13_Save = PlayerPrefs.GetInt("KEY_HAVEITEM13", 0);
-        if (Item13_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM13", 0) == 1)
         { haveItem13 = 1; }
-        int Item14_Save = PlayerPrefs.GetInt("KEY_HAVEITEM14", 0);
-        if (Item14_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM14", 0) == 1)
         { haveItem14 = 1; }
-        int Item15_Save = PlayerPrefs.GetInt("KEY_HAVEITEM15", 0);
-        if (Item15_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM15", 0) == 1)
         { haveItem15 = 1; }
-        int Item16_Save = PlayerPrefs.GetInt("KEY_HAVEITEM16", 0);
-        if (Item16_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM16", 0) == 1)
         { haveItem16 = 1; }
-        int Item17_Save = PlayerPrefs.GetInt("KEY_HAVEITEM17", 0);
-        if (Item17_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM17", 0) == 1)
         { haveItem17 = 1; }
-        int Item18_Save = PlayerPrefs.GetInt("KEY_HAVEITEM18", 0);
-        if (Item18_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM18", 0) == 1)
         { haveItem18 = 1; }
-        int Item19_Save = PlayerPrefs.GetInt("KEY_HAVEITEM19", 0);
-        if (Item19_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM19", 0) == 1)
         { haveItem19 = 1; }
-        int Item20_Save = PlayerPrefs.GetInt("KEY_HAVEITEM20", 0);
-        if (Item20_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM20", 0) == 1)
         { haveItem20 = 1; }
-        int Item21_Save = PlayerPrefs.GetInt("KEY_HAVEITEM21", 0);
-        if (Item21_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM21", 0) == 1)
         { haveItem21 = 1; }
-        int Item22_Save = PlayerPrefs.GetInt("KEY_HAVEITEM22", 0);
-        if (Item22_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM22", 0) == 1)
         { haveItem22 = 1; }
-        int Item23_Save = PlayerPrefs.GetInt("KEY_HAVEITEM23", 0);
-        if (Item23_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM23", 0) == 1)
         { haveItem23 = 1; }
-        int Item24_Save = PlayerPrefs.GetInt("KEY_HAVEITEM24", 0);
-        if (Item24_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM24", 0) == 1)
         { haveItem24 = 1; }
-        int Item25_Save = PlayerPrefs.GetInt("KEY_HAVEITEM25", 0);
-        if (Item25_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM25", 0) == 1)
         { haveItem25 = 1; }
-        int Item26_Save = PlayerPrefs.GetInt("KEY_HAVEITEM26", 0);
-        if (Item26_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM26", 0) == 1)
         { haveItem26 = 1; }
-        int Item27_Save = PlayerPrefs.GetInt("KEY_HAVEITEM27", 0);
-        if (Item27_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM27", 0) == 1)
         { haveItem27 = 1; }
-        int Item28_Save = PlayerPrefs.GetInt("KEY_HAVEITEM28", 0);
-        if (Item28_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM28", 0) == 1)
         { haveItem28 = 1; }
-        int Item29_Save = PlayerPrefs.GetInt("KEY_HAVEITEM29", 0);
-        if (Item29_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM29", 0) == 1)
         { haveItem29 = 1; }
-        int Item30_Save = PlayerPrefs.GetInt("KEY_HAVEITEM30", 0);
-        if (Item30_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_HAVEITEM30", 0) == 1)
         { haveItem30 = 1; }
 
-        int Tanaopen_Save = PlayerPrefs.GetInt("KEY_TANAOPEN", 0);      //棚
-        if (Tanaopen_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_TANAOPEN", 0) == 1) //棚
         { tanaopen_In = 1; }
-        int Tanaopen2_Save = PlayerPrefs.GetInt("KEY_TANAOPEN2", 0);    //棚2
-        if (Tanaopen2_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_TANAOPEN2", 0) == 1) //棚2
         { tanaopen2_In = 1; }
-        int Key_Save = PlayerPrefs.GetInt("KEY_KEY", 0);                //鍵
-        if (Key_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_KEY", 0) == 1) //鍵
         { key_In = 1; }
-        int Key2_Save = PlayerPrefs.GetInt("KEY_KEY2", 0);              //鍵2
-        if (Key2_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_KEY2", 0) == 1) //鍵2
         { key2_In = 1; }
-        int Key3_Save = PlayerPrefs.GetInt("KEY_KEY3", 0);              //鍵3
-        if (Key3_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_KEY3", 0) == 1) //鍵3
         { key3_In = 1; }
-        int Fire_Save = PlayerPrefs.GetInt("KEY_FIRE", 0);              //火
-        if (Fire_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_FIRE", 0) == 1) //火
         { fire_In = 1; }
-        int Fire2_Save = PlayerPrefs.GetInt("KEY_FIRE2", 0);            //火2
-        if (Fire2_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_FIRE2", 0) == 1) //火2
         { fire2_In = 1; }
         // Only 1..4 are taken. 0 or any other stored value leaves water_In unchanged.
         int Water_Save = PlayerPrefs.GetInt("KEY_WATER", 0);            //水
@@ -1017,32 +980,23 @@ public class ItemManager : MonoBehaviour
         else if (Water_Save == 4)
         { water_In = 4; }
 
-        int Water2_Save = PlayerPrefs.GetInt("KEY_WATER2", 0);          //水2
-        if (Water2_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_WATER2", 0) == 1) //水2
         { water2_In = 1; }
-        int Yogore_Save = PlayerPrefs.GetInt("KEY_YOGORE", 0);          //汚れ
-        if (Yogore_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_YOGORE", 0) == 1) //汚れ
         { yogore_In = 1; }
-        int Totte_Save = PlayerPrefs.GetInt("KEY_TOTTE", 0);            //取っ手(フライパン)
-        if (Totte_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_TOTTE", 0) == 1) //取っ手(フライパン)
         { totte_In = 1; }
-        int Tama_Save = PlayerPrefs.GetInt("KEY_TAMA", 0);              //大ヤル(フライパン)
-        if (Tama_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_TAMA", 0) == 1) //大ヤル(フライパン)
         { tama_In = 1; }
-        int Baru_Save = PlayerPrefs.GetInt("KEY_BARU", 0);              //便座
-        if (Baru_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_BARU", 0) == 1) //便座
         { baru_In = 1; }
-        int Ropu_Save = PlayerPrefs.GetInt("KEY_ROPU", 0);              //ロープ
-        if (Ropu_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_ROPU", 0) == 1) //ロープ
         { ropu_In = 1; }
-        int Panel1_Save = PlayerPrefs.GetInt("KEY_PANEL1",0);  //ボタン
-        if (Panel1_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_PANEL1",0) == 1) //ボタン
         { panel1_In = 1; }
-        int Panel2_Save = PlayerPrefs.GetInt("KEY_PANEL2", 0);
-        if (Panel2_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_PANEL2", 0) == 1)
         { panel2_In = 1; }
-        int Panel3_Save = PlayerPrefs.GetInt("KEY_PANEL3", 0);
-        if (Panel3_Save == 1)
+        if (PlayerPrefs.GetInt("KEY_PANEL3", 0) == 1)
         { panel3_In = 1; }
 
         // The selection is never saved, so every launch starts with nothing selected.
