@@ -1214,8 +1214,8 @@ public class MoveManager : MonoBehaviour {
 			break;
 
 
-		// The room walls all sit at x 0. The close-ups belonging to each wall share that wall's y
-		// value and run left from x -500.
+		// The WALL and NWALL walls sit at x 0; the SWALL walls sit among the close-ups. The close-ups
+		// belonging to each wall share that wall's y value and run left from x -500.
 		case "WALL_FRONT":
 			move.transform.localPosition = new Vector3(0, 0, 0);
 			break;
